@@ -40,10 +40,3 @@ namespace AndroidX.Fragment.App {
 		public virtual void OnActivityResult (int requestCode, int resultCode, Intent? data) { }
 	}
 }
-
-namespace AndroidX.ExifInterface.Media {
-	[Register ("androidx/exifinterface/media/ExifInterface", DoNotGenerateAcw = true)]
-	public class ExifInterface : Java.Lang.Object {
-		public ExifInterface (string filename) { }
-	}
-}
