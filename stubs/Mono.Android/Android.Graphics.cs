@@ -23,6 +23,7 @@ namespace Android.Graphics {
 		public void SetEmpty () => Set (0, 0, 0, 0);
 		public void Offset (float dx, float dy) => Set (Left + dx, Top + dy, Right + dx, Bottom + dy);
 		public bool Contains (float x, float y) => Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom;
+		public bool Contains (RectF r) => Left < Right && Top < Bottom && Left <= r.Left && Top <= r.Top && Right >= r.Right && Bottom >= r.Bottom;
 		public void Sort ()
 		{
 			if (Left > Right) (Left, Right) = (Right, Left);

@@ -1,6 +1,9 @@
-// Stand-in for Android's android.view and android.widget: View, ImageView, FrameLayout and MotionEvent. Nothing draws to a screen.
+// Stand-in for Android's android.view and android.widget: View, ImageView (+BitmapDrawable), FrameLayout, MotionEvent and the
+// gesture detectors. Nothing draws to a screen.
 using System;
 using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
 using Android.Runtime;
 
 namespace Android.Views {
@@ -32,6 +35,15 @@ namespace Android.Views {
 		}
 
 		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom) { }
+
+		// a layout pass, run at once: the view keeps its bounds
+		public void RequestLayout ()
+		{
+			if (Java<View> () is { } java)
+				java.RequestLayout ();
+			else
+				OnLayout (false, Left, Top, Right, Bottom);
+		}
 
 		public virtual bool DispatchTouchEvent (MotionEvent? e)
 		{
@@ -78,13 +90,145 @@ namespace Android.Views {
 
 	[Flags]
 	public enum MetaKeyStates { None = 0 }
+
+	// The average point of the pointers that stay down (a lifting pointer left out), and their span.
+	static class Pointers {
+		public static (float x, float y, float span) Focus (MotionEvent e)
+		{
+			int skip = e.ActionMasked == MotionEventActions.PointerUp || e.ActionMasked == MotionEventActions.Up ? e.ActionIndex : -1;
+			int n = 0;
+			float sx = 0, sy = 0;
+			for (int k = 0; k < e.PointerCount; k++)
+				if (k != skip) { sx += e.GetX (k); sy += e.GetY (k); n++; }
+			if (n == 0)
+				return (e.GetX (), e.GetY (), 0);
+			float fx = sx / n, fy = sy / n, dx = 0, dy = 0;
+			for (int k = 0; k < e.PointerCount; k++)
+				if (k != skip) { dx += Math.Abs (e.GetX (k) - fx); dy += Math.Abs (e.GetY (k) - fy); }
+			return (fx, fy, (float) Math.Sqrt (Math.Pow (2 * dx / n, 2) + Math.Pow (2 * dy / n, 2)));
+		}
+	}
+
+	// Scrolls (the pointers' focus moving past the touch slop) and double taps.
+	[Register ("android/view/GestureDetector", DoNotGenerateAcw = true)]
+	public class GestureDetector : Java.Lang.Object {
+		const float TouchSlop = 8;
+		const long DoubleTapTimeout = 300;
+
+		[Register ("android/view/GestureDetector$OnGestureListener", DoNotGenerateAcw = true)]
+		public interface IOnGestureListener {
+			bool OnScroll (MotionEvent? e1, MotionEvent e2, float distanceX, float distanceY);
+		}
+
+		[Register ("android/view/GestureDetector$OnDoubleTapListener", DoNotGenerateAcw = true)]
+		public interface IOnDoubleTapListener {
+			bool OnDoubleTap (MotionEvent e);
+		}
+
+		[Register ("android/view/GestureDetector$SimpleOnGestureListener", DoNotGenerateAcw = true)]
+		public class SimpleOnGestureListener : Java.Lang.Object, IOnGestureListener, IOnDoubleTapListener {
+			public virtual bool OnScroll (MotionEvent? e1, MotionEvent e2, float distanceX, float distanceY) => false;
+			public virtual bool OnDoubleTap (MotionEvent e) => false;
+		}
+
+		readonly IOnGestureListener listener;
+		MotionEvent? down;
+		float downX, downY, lastX, lastY, lastTapX, lastTapY;
+		long lastTapUp = long.MinValue;
+		bool scrolling, doubleTapped;
+
+		public GestureDetector (Context? context, IOnGestureListener listener) { this.listener = listener; }
+
+		public bool OnTouchEvent (MotionEvent e)
+		{
+			var (x, y, _) = Pointers.Focus (e);
+			switch (e.ActionMasked) {
+			case MotionEventActions.Down:
+				bool doubleTap = e.EventTime - lastTapUp <= DoubleTapTimeout && Math.Abs (x - lastTapX) <= TouchSlop * 4 && Math.Abs (y - lastTapY) <= TouchSlop * 4;
+				down = e;
+				downX = lastX = x;
+				downY = lastY = y;
+				scrolling = false;
+				doubleTapped = doubleTap;
+				return doubleTap && listener is IOnDoubleTapListener d && d.OnDoubleTap (e);
+			case MotionEventActions.PointerDown:
+			case MotionEventActions.PointerUp:
+				lastX = x;
+				lastY = y;
+				return false;
+			case MotionEventActions.Move:
+				if (!scrolling && Math.Abs (x - downX) <= TouchSlop && Math.Abs (y - downY) <= TouchSlop)
+					return false;
+				scrolling = true;
+				float dx = lastX - x, dy = lastY - y;
+				lastX = x;
+				lastY = y;
+				return listener.OnScroll (down, e, dx, dy);
+			case MotionEventActions.Up:
+				if (!scrolling && !doubleTapped) {
+					lastTapUp = e.EventTime;
+					lastTapX = x;
+					lastTapY = y;
+				} else
+					lastTapUp = long.MinValue;
+				return false;
+			}
+			return false;
+		}
+	}
+
+	// Pinches: the ratio of the pointers' span to their span at the last event.
+	[Register ("android/view/ScaleGestureDetector", DoNotGenerateAcw = true)]
+	public class ScaleGestureDetector : Java.Lang.Object {
+		[Register ("android/view/ScaleGestureDetector$OnScaleGestureListener", DoNotGenerateAcw = true)]
+		public interface IOnScaleGestureListener {
+			bool OnScale (ScaleGestureDetector detector);
+		}
+
+		[Register ("android/view/ScaleGestureDetector$SimpleOnScaleGestureListener", DoNotGenerateAcw = true)]
+		public class SimpleOnScaleGestureListener : Java.Lang.Object, IOnScaleGestureListener {
+			public virtual bool OnScale (ScaleGestureDetector detector) => false;
+		}
+
+		readonly IOnScaleGestureListener listener;
+		float span;
+
+		public ScaleGestureDetector (Context? context, IOnScaleGestureListener listener) { this.listener = listener; }
+
+		public float ScaleFactor { get; private set; } = 1;
+		public float FocusX { get; private set; }
+		public float FocusY { get; private set; }
+
+		public bool OnTouchEvent (MotionEvent e)
+		{
+			var (x, y, s) = Pointers.Focus (e);
+			FocusX = x;
+			FocusY = y;
+			if (e.ActionMasked != MotionEventActions.Move || e.PointerCount < 2 || span <= 0) {
+				span = s;
+				return true;
+			}
+			ScaleFactor = s / span;
+			if (listener.OnScale (this))
+				span = s;
+			return true;
+		}
+	}
 }
 
 namespace Android.Widget {
+	// Shows its drawable under its image matrix (on no screen).
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
 	public class ImageView : Android.Views.View {
 		public ImageView (Context? context) : base (context) { }
 		public ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Drawable? Drawable { get; private set; }
+		readonly Matrix imageMatrix = new Matrix ();
+		public Matrix ImageMatrix { get => imageMatrix; set => imageMatrix.Set (value); }
+
+		public virtual void SetImageBitmap (Bitmap? bm) => SetImageDrawable (bm == null ? null : new BitmapDrawable (bm));
+		public virtual void SetImageDrawable (Drawable? drawable) { Drawable = drawable; RequestLayout (); }
 	}
 
 	[Register ("android/widget/FrameLayout", DoNotGenerateAcw = true)]
@@ -99,5 +243,15 @@ namespace AndroidX.AppCompat.Widget {
 	public class AppCompatImageView : Android.Widget.ImageView {
 		public AppCompatImageView (Context? context) : base (context) { }
 		public AppCompatImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Android.Graphics.Drawables {
+	[Register ("android/graphics/drawable/BitmapDrawable", DoNotGenerateAcw = true)]
+	public class BitmapDrawable : Drawable {
+		public BitmapDrawable (Bitmap bitmap) { Bitmap = bitmap; }
+		public Bitmap Bitmap { get; }
+		public int IntrinsicWidth => Bitmap.Width;
+		public int IntrinsicHeight => Bitmap.Height;
 	}
 }
