@@ -134,8 +134,9 @@ namespace Android.Views {
 		readonly IOnGestureListener listener;
 		MotionEvent? down;
 		float downX, downY, lastX, lastY, lastTapX, lastTapY;
-		long lastTapUp = long.MinValue;
-		bool scrolling, doubleTapped;
+		long? lastTapUp;
+		// scrolling: the focus left the touch slop; tap: one pointer that has not, and no double tap's second
+		bool scrolling, tap;
 
 		public GestureDetector (Context? context, IOnGestureListener listener) { this.listener = listener; }
 
@@ -149,28 +150,30 @@ namespace Android.Views {
 				downX = lastX = x;
 				downY = lastY = y;
 				scrolling = false;
-				doubleTapped = doubleTap;
+				tap = !doubleTap;
+				lastTapUp = null;
 				return doubleTap && listener is IOnDoubleTapListener d && d.OnDoubleTap (e);
 			case MotionEventActions.PointerDown:
 			case MotionEventActions.PointerUp:
-				lastX = x;
-				lastY = y;
+				tap = false;
+				downX = lastX = x;
+				downY = lastY = y;
 				return false;
 			case MotionEventActions.Move:
 				if (!scrolling && Math.Abs (x - downX) <= TouchSlop && Math.Abs (y - downY) <= TouchSlop)
 					return false;
 				scrolling = true;
+				tap = false;
 				float dx = lastX - x, dy = lastY - y;
 				lastX = x;
 				lastY = y;
 				return listener.OnScroll (down, e, dx, dy);
 			case MotionEventActions.Up:
-				if (!scrolling && !doubleTapped) {
+				if (tap) {
 					lastTapUp = e.EventTime;
 					lastTapX = x;
 					lastTapY = y;
-				} else
-					lastTapUp = long.MinValue;
+				}
 				return false;
 			}
 			return false;
@@ -196,14 +199,10 @@ namespace Android.Views {
 		public ScaleGestureDetector (Context? context, IOnScaleGestureListener listener) { this.listener = listener; }
 
 		public float ScaleFactor { get; private set; } = 1;
-		public float FocusX { get; private set; }
-		public float FocusY { get; private set; }
 
 		public bool OnTouchEvent (MotionEvent e)
 		{
-			var (x, y, s) = Pointers.Focus (e);
-			FocusX = x;
-			FocusY = y;
+			var (_, _, s) = Pointers.Focus (e);
 			if (e.ActionMasked != MotionEventActions.Move || e.PointerCount < 2 || span <= 0) {
 				span = s;
 				return true;
@@ -251,7 +250,5 @@ namespace Android.Graphics.Drawables {
 	public class BitmapDrawable : Drawable {
 		public BitmapDrawable (Bitmap bitmap) { Bitmap = bitmap; }
 		public Bitmap Bitmap { get; }
-		public int IntrinsicWidth => Bitmap.Width;
-		public int IntrinsicHeight => Bitmap.Height;
 	}
 }

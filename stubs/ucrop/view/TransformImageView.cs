@@ -4,13 +4,13 @@ using System;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Net;
 using Android.Util;
 using AndroidX.AppCompat.Widget;
 using com.pellavex.ucrop.callback;
 using com.pellavex.ucrop.model;
 using com.pellavex.ucrop.task;
 using com.pellavex.ucrop.util;
+using Uri = Android.Net.Uri;
 
 namespace com.pellavex.ucrop.view {
 	public class TransformImageView : AppCompatImageView {
@@ -47,7 +47,7 @@ namespace com.pellavex.ucrop.view {
 		public Bitmap getViewBitmap () => (Drawable as BitmapDrawable)?.Bitmap;
 
 		// Loads the image (sampled to the max bitmap size); the listener hears LoadComplete once it is laid out, or LoadFailure.
-		public virtual void setImageUri (Uri imageUri, Uri outputUri)
+		public void setImageUri (Uri imageUri, Uri outputUri)
 		{
 			int maxBitmapSize = getMaxBitmapSize ();
 			new BitmapLoadTask (Context, imageUri, outputUri, maxBitmapSize, maxBitmapSize, new LoadCallback (this)).Execute ();
@@ -105,7 +105,7 @@ namespace com.pellavex.ucrop.view {
 			mCurrentImageMatrix.MapPoints (mCurrentImageCenter, mInitialImageCenter);
 		}
 
-		public virtual void postTranslate (float deltaX, float deltaY)
+		public void postTranslate (float deltaX, float deltaY)
 		{
 			if (deltaX == 0 && deltaY == 0)
 				return;
@@ -122,7 +122,7 @@ namespace com.pellavex.ucrop.view {
 			mTransformImageListener?.onScale (getMatrixScale (mCurrentImageMatrix));
 		}
 
-		public virtual void postRotate (float deltaAngle, float px, float py)
+		public void postRotate (float deltaAngle, float px, float py)
 		{
 			if (deltaAngle == 0)
 				return;
