@@ -230,11 +230,78 @@ namespace Android.Graphics.Drawables {
 	public class Drawable : Java.Lang.Object {
 		public Drawable () { }
 		public Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		int [] state = Array.Empty<int> ();
+		ColorFilter? colorFilter;
+
+		// a binding peer's drawable state lives on its Java object
+		Drawable Self => JavaSide<Drawable> () ?? this;
+
+		public ColorFilter? ColorFilter => Self.colorFilter;
+		public int [] GetState () => Self.state;
+
+		public bool SetState (int [] stateSet)
+		{
+			var self = Self;
+			if (self.state.AsSpan ().SequenceEqual (stateSet))
+				return false;
+			self.state = (int []) stateSet.Clone ();
+			return self.OnStateChange (stateSet);
+		}
+
+		protected virtual bool OnStateChange (int [] state) => false;
+		public void SetColorFilter (int color, PorterDuff.Mode mode) => Self.colorFilter = new PorterDuffColorFilter (color, mode);
+		public void ClearColorFilter () => Self.colorFilter = null;
 	}
 
+	[Register ("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]
+	public class ColorDrawable : Drawable {
+		public ColorDrawable (int color) { Color = color; }
+		public int Color { get; }
+	}
+
+	// Shows the drawable of the first state set that the drawable's state matches.
 	[Register ("android/graphics/drawable/StateListDrawable", DoNotGenerateAcw = true)]
 	public class StateListDrawable : Drawable {
+		readonly System.Collections.Generic.List<(int [] stateSet, Drawable drawable)> states = new ();
+
 		public StateListDrawable () { }
 		public StateListDrawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public void AddState (int [] stateSet, Drawable drawable) => states.Add ((stateSet, drawable));
+		public Drawable? Current => (JavaSide<StateListDrawable> () ?? this).Match ();
+
+		Drawable? Match ()
+		{
+			var state = GetState ();
+			foreach (var (set, drawable) in states)
+				if (Array.TrueForAll (set, s => s > 0 ? Array.IndexOf (state, s) >= 0 : Array.IndexOf (state, -s) < 0))
+					return drawable;
+			return null;
+		}
+	}
+}
+
+namespace Android.Graphics {
+	[Register ("android/graphics/ColorFilter", DoNotGenerateAcw = true)]
+	public class ColorFilter : Java.Lang.Object { }
+
+	[Register ("android/graphics/PorterDuffColorFilter", DoNotGenerateAcw = true)]
+	public class PorterDuffColorFilter : ColorFilter {
+		public PorterDuffColorFilter (int color, PorterDuff.Mode mode) { Color = color; Mode = mode; }
+		public int Color { get; }
+		public PorterDuff.Mode Mode { get; }
+	}
+
+	public static class PorterDuff {
+		public enum Mode { Clear, Src, Dst, SrcOver, DstOver, SrcIn, DstIn, SrcOut, DstOut, SrcAtop, DstAtop, Xor, Multiply, Screen }
+	}
+}
+
+namespace Android {
+	public static class Resource {
+		public static class Attribute {
+			public const int StateSelected = 16842913;
+		}
 	}
 }

@@ -33,6 +33,9 @@ namespace Java.Lang {
 			JNIEnv.BindPeer (value, this);
 		}
 
+		// the Java object that a binding peer stands for, when it is another object than this
+		protected internal T? JavaSide<T> () where T : class => JNIEnv.JavaObjectOf (Handle) is T j && !ReferenceEquals (j, this) ? j : null;
+
 		public static T? GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 			=> JNIEnv.GetObject<T> (handle, transfer);
 

@@ -29,5 +29,19 @@ namespace Pellavex.uCrop.Tests {
 			var back = Assert.IsType<AspectRatio> (AspectRatio.Creator!.CreateFromParcel (parcel));
 			Assert.Equal (("16:9", 16f, 9f), (back.AspectRatioTitle, back.AspectRatioX, back.AspectRatioY));
 		}
+
+		[Fact]
+		public void SelectedStateListDrawableIsTintedOnlyWhenSelected ()
+		{
+			const int selection = unchecked ((int) 0xFFFF8800);
+			var icon = new Android.Graphics.Drawables.ColorDrawable (unchecked ((int) 0xFF000000));
+			var drawable = new SelectedStateListDrawable (icon, selection);
+			drawable.SetState (new [] { Android.Resource.Attribute.StateSelected });
+			var tint = Assert.IsType<PorterDuffColorFilter> (drawable.ColorFilter);
+			Assert.Equal ((selection, PorterDuff.Mode.SrcAtop), (tint.Color, tint.Mode));
+			Assert.Same (icon, drawable.Current);
+			drawable.SetState (new int [0]);
+			Assert.Null (drawable.ColorFilter);
+		}
 	}
 }
