@@ -11,6 +11,7 @@ namespace Android.Content {
 		public Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual System.IO.Stream? OpenInputStream (Android.Net.Uri uri) => System.IO.File.OpenRead (uri.Path!);
+		public Res.Resources Resources { get; } = new Res.Resources ();
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
@@ -40,6 +41,12 @@ namespace Android.Content {
 }
 
 namespace Android.Content.Res {
+	// The device's screen: a plain stand-in size.
+	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
+	public class Resources : Java.Lang.Object {
+		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { WidthPixels = 1080, HeightPixels = 1920 };
+	}
+
 	[Register ("android/content/res/TypedArray", DoNotGenerateAcw = true)]
 	public class TypedArray : Java.Lang.Object {
 		public float GetFloat (int index, float defValue) => defValue;
@@ -79,6 +86,11 @@ namespace Java.IO {
 }
 
 namespace Android.Util {
+	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
+	public class DisplayMetrics : Java.Lang.Object {
+		public int WidthPixels, HeightPixels;
+	}
+
 	[Register ("android/util/AttributeSet")]
 	public interface IAttributeSet : IJavaObject, IJavaPeerable { }
 }

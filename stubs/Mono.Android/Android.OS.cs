@@ -69,7 +69,8 @@ namespace Android.OS {
 		public void PutBoolean (string key, bool value) => map [key] = value;
 		public void PutString (string key, string? value) => map [key] = value;
 		public void PutParcelable (string key, Java.Lang.Object? value) => map [key] = value;
-		public void PutParcelableArrayList (string key, IList<Java.Lang.Object>? value) => map [key] = value;
+		public void PutParcelableArrayList (string key, System.Collections.IList? value) => map [key] = value;
+		public void PutIntArray (string key, int []? value) => map [key] = value;
 		public void PutSerializable (string key, object? value) => map [key] = value;
 		public int GetInt (string key, int defaultValue = 0) => map.GetValueOrDefault (key) is int v ? v : defaultValue;
 		public long GetLong (string key, long defaultValue = 0) => map.GetValueOrDefault (key) is long v ? v : defaultValue;
@@ -77,7 +78,8 @@ namespace Android.OS {
 		public bool GetBoolean (string key, bool defaultValue = false) => map.GetValueOrDefault (key) is bool v ? v : defaultValue;
 		public string? GetString (string key) => map.GetValueOrDefault (key) as string;
 		public T? GetParcelable<T> (string key) where T : class => map.GetValueOrDefault (key) as T;
-		public IList<Java.Lang.Object>? GetParcelableArrayList (string key) => map.GetValueOrDefault (key) as IList<Java.Lang.Object>;
+		public System.Collections.IList? GetParcelableArrayList (string key) => map.GetValueOrDefault (key) as System.Collections.IList;
+		public int []? GetIntArray (string key) => map.GetValueOrDefault (key) as int [];
 		public object? GetSerializable (string key) => map.GetValueOrDefault (key);
 	}
 

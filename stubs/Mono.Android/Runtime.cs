@@ -97,6 +97,12 @@ namespace Android.Runtime {
 		}
 	}
 
+	public static class Extensions {
+		// the object as the given Java type: a managed object seen through a Java-side interface answers through its connectors
+		public static T JavaCast<T> (this IJavaObject instance) where T : class
+			=> instance as T ?? (T) JniDispatcher.ToJava (instance.Handle, typeof (T))!;
+	}
+
 	public static class InputStreamAdapter {
 		public static IntPtr ToLocalJniHandle (System.IO.Stream? value) => value == null ? IntPtr.Zero : JNIEnv.ToLocalJniHandle (new Java.IO.InputStream (value));
 	}
