@@ -7,37 +7,17 @@ using Pellavex.UCropLib.Callback;
 using Pellavex.UCropLib.Model;
 using Pellavex.UCropLib.Tasks;
 using Pellavex.UCropLib.Utils;
-using SkiaSharp;
 using Xunit;
 using Uri = Android.Net.Uri;
 
 namespace Pellavex.uCrop.Tests {
+	using static Images;
 	public class TasksTests : IDisposable {
-		const uint Red = 0xFFFF0000, Green = 0xFF00FF00, Blue = 0xFF0000FF, Yellow = 0xFFFFFF00;
 		readonly string dir = Directory.CreateTempSubdirectory ("ucrop-tasks").FullName;
 
 		public void Dispose () => Directory.Delete (dir, true);
 
-		// a JPEG in four coloured quarters (red, green over blue, yellow), with the EXIF tags given
-		string Jpeg (string name, int width, int height, params (string tag, string value) [] tags)
-		{
-			var path = Path.Combine (dir, name);
-			using (var bitmap = new SKBitmap (width, height))
-			using (var canvas = new SKCanvas (bitmap))
-			using (var file = File.Create (path)) {
-				var quarters = new [] { (0, 0, Red), (1, 0, Green), (0, 1, Blue), (1, 1, Yellow) };
-				foreach (var (x, y, colour) in quarters)
-					canvas.DrawRect (x * width / 2, y * height / 2, width / 2, height / 2, new SKPaint { Color = colour });
-				bitmap.Encode (file, SKEncodedImageFormat.Jpeg, 100);
-			}
-			if (tags.Length > 0) {
-				var exif = new ExifInterface (path);
-				foreach (var (tag, value) in tags)
-					exif.SetAttribute (tag, value);
-				exif.SaveAttributes ();
-			}
-			return path;
-		}
+		string Jpeg (string name, int width, int height, params (string tag, string value) [] tags) => Images.Jpeg (Path.Combine (dir, name), width, height, tags);
 
 		static Uri FileUri (string path) => Uri.FromFile (new Java.IO.File (path));
 
