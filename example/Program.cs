@@ -38,6 +38,8 @@ static class Program {
 		Console.WriteLine ($"SelectedStateListDrawable: selected tint #{((PorterDuffColorFilter) drawable.ColorFilter!).Color:X8}");
 		drawable.SetState (new int [0]);
 		Console.WriteLine ($"SelectedStateListDrawable: unselected tint {(drawable.ColorFilter == null ? "none" : "#" + ((PorterDuffColorFilter) drawable.ColorFilter).Color.ToString ("X8"))}");
+
+		Views.Run (v [4], v [5], v [6]);
 		return 0;
 	}
 

@@ -8,13 +8,12 @@ using Pellavex.UCropLib.Callback;
 using Pellavex.UCropLib.Utils;
 using Pellavex.UCropLib.Views;
 using Pellavex.UCropLib.Views.Widgets;
-using SkiaSharp;
 using Xunit;
 using Uri = Android.Net.Uri;
 
 namespace Pellavex.uCrop.Tests {
+	using static Images;
 	public class ViewsTests : IDisposable {
-		const uint Red = 0xFFFF0000, Green = 0xFF00FF00, Blue = 0xFF0000FF, Yellow = 0xFFFFFF00;
 		readonly string dir = Directory.CreateTempSubdirectory ("ucrop-views").FullName;
 		long time;
 
@@ -23,19 +22,8 @@ namespace Pellavex.uCrop.Tests {
 		string Path (string name) => System.IO.Path.Combine (dir, name);
 		static Uri FileUri (string path) => Uri.FromFile (new Java.IO.File (path));
 
-		// a 400x200 JPEG in four coloured quarters: red, green over blue, yellow
-		Uri Image ()
-		{
-			var path = Path ("in.jpg");
-			using (var bitmap = new SKBitmap (400, 200))
-			using (var canvas = new SKCanvas (bitmap))
-			using (var file = File.Create (path)) {
-				foreach (var (x, y, colour) in new [] { (0, 0, Red), (1, 0, Green), (0, 1, Blue), (1, 1, Yellow) })
-					canvas.DrawRect (x * 200, y * 100, 200, 100, new SKPaint { Color = colour });
-				bitmap.Encode (file, SKEncodedImageFormat.Jpeg, 100);
-			}
-			return FileUri (path);
-		}
+		// a 400x200 JPEG in four coloured quarters
+		Uri Image () => FileUri (Images.Jpeg (Path ("in.jpg"), 400, 200));
 
 		static void AssertColour (uint expected, Bitmap bitmap, int x, int y)
 		{
