@@ -33,6 +33,9 @@ namespace Android.App {
 		}
 
 		public virtual void StartActivityForResult (Intent intent, int requestCode) => Launch (intent, (r, d) => OnActivityResult (requestCode, r, d));
+		View? content;
+		public void SetContentView (View view) => content = view;
+		public virtual bool DispatchTouchEvent (MotionEvent ev) => content?.DispatchTouchEvent (ev) == true;
 		protected virtual void OnCreate (Bundle? savedInstanceState) { }
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent? data) { }
 		public virtual bool OnCreateOptionsMenu (IMenu menu) => false;
@@ -84,6 +87,9 @@ namespace Android.App {
 		}
 
 		public static void PressBack (Activity activity) => activity.OnBackPressed ();
+
+		// a touch on the screen of the activity on top
+		public static void SendPointerSync (MotionEvent @event) => CurrentActivity?.DispatchTouchEvent (@event);
 	}
 }
 

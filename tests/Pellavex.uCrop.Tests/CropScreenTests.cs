@@ -1,0 +1,150 @@
+using System.IO;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Views;
+using Pellavex.UCropLib;
+using Pellavex.UCropLib.Model;
+using Xunit;
+using Uri = Android.Net.Uri;
+
+namespace Pellavex.uCrop.Tests {
+	public class CropScreenTests {
+		class AppActivity : Activity {
+			public (int requestCode, Result resultCode, Intent data)? Got;
+			protected override void OnActivityResult (int requestCode, Result resultCode, Intent? data) => Got = (requestCode, resultCode, data!);
+		}
+
+		class AppFragmentActivity : AndroidX.AppCompat.App.AppCompatActivity, IUCropFragmentCallback {
+			public readonly System.Collections.Generic.List<bool> Loading = new ();
+			public UCropFragment.UCropResult? Result;
+			public void LoadingProgress (bool showLoader) => Loading.Add (showLoader);
+			public void OnCropFinish (UCropFragment.UCropResult? result) => Result = result;
+		}
+
+		static (Uri source, Uri destination, string output) Files (string name, bool image = true)
+		{
+			var dir = Directory.CreateTempSubdirectory ().FullName;
+			var input = Path.Combine (dir, name);
+			if (image)
+				Images.Jpeg (input, 640, 480);
+			else
+				File.WriteAllText (input, "no image");
+			var output = Path.Combine (dir, "out");
+			return (Uri.FromFile (new Java.IO.File (input)), Uri.FromFile (new Java.IO.File (output)), output);
+		}
+
+		static Intent Crop (UCrop request, int requestCode = UCrop.RequestCrop, bool tap = true)
+		{
+			var app = new AppActivity ();
+			request.Start (app, requestCode);
+			if (tap)
+				Assert.True (Instrumentation.TapMenuItem (Instrumentation.CurrentActivity!, "Crop"));
+			Assert.Equal (requestCode, app.Got!.Value.requestCode);
+			return app.Got.Value.data;
+		}
+
+		[Fact]
+		public void CropScreenGivesTheCropOfTheAskedRatioWithinTheMaxSize ()
+		{
+			var (source, destination, output) = Files ("in.jpg");
+			var app = new AppActivity ();
+			UCrop.Of (source, destination).WithAspectRatio (16, 9).WithMaxResultSize (300, 300).Start (app);
+			Assert.True (Instrumentation.TapMenuItem (Instrumentation.CurrentActivity!, "Crop"));
+
+			var (requestCode, resultCode, data) = app.Got!.Value;
+			Assert.Equal ((UCrop.RequestCrop, Result.Ok), (requestCode, resultCode));
+			Assert.Equal (output, UCrop.GetOutput (data).Path);
+			using var bitmap = BitmapFactory.DecodeFile (output)!;
+			Assert.Equal ((bitmap.Width, bitmap.Height), (UCrop.GetOutputImageWidth (data), UCrop.GetOutputImageHeight (data)));
+			Assert.Equal (300, bitmap.Width);
+			Assert.Equal (16f / 9, (float) bitmap.Width / bitmap.Height, 1);
+			Assert.Equal (16f / 9, UCrop.GetOutputCropAspectRatio (data), 3);
+		}
+
+		[Fact]
+		public void CropScreenReturnsTheErrorOfAnInputThatIsNoImage ()
+		{
+			var (source, destination, _) = Files ("in.jpg", image: false);
+			var app = new AppActivity ();
+			UCrop.Of (source, destination).Start (app, 7);
+			var (requestCode, resultCode, data) = app.Got!.Value;
+			Assert.Equal ((7, UCrop.ResultError), (requestCode, (int) resultCode));
+			Assert.NotNull (UCrop.GetError (data));
+		}
+
+		[Fact]
+		public void OptionsShapeTheCropAndTravelInTheIntent ()
+		{
+			var (source, destination, output) = Files ("in.jpg");
+			var options = new UCrop.Options ();
+			options.SetCompressionFormat (Bitmap.CompressFormat.Png);
+			options.SetAspectRatioOptions (1, new AspectRatio ("1:1", 1, 1), new AspectRatio ("3:2", 3, 2));
+			options.SetToolbarTitle ("Crop it");
+			var request = UCrop.Of (source, destination).WithOptions (options);
+
+			var extras = request.GetIntent (new Context ()).Extras;
+			Assert.Equal (("PNG", "Crop it", 1), (extras.GetString (UCrop.Options.ExtraCompressionFormatName), extras.GetString (UCrop.Options.ExtraUcropTitleTextToolbar), extras.GetInt (UCrop.Options.ExtraAspectRatioSelectedByDefault)));
+
+			var data = Crop (request);
+			Assert.Equal (new byte [] { 0x89, (byte) 'P', (byte) 'N', (byte) 'G' }, File.ReadAllBytes (output) [..4]);
+			Assert.Equal (1.5f, UCrop.GetOutputCropAspectRatio (data), 3);
+		}
+
+		[Fact]
+		public void CompressionQualityShapesTheFile ()
+		{
+			long Size (int quality)
+			{
+				var (source, destination, output) = Files ("in.jpg");
+				var options = new UCrop.Options ();
+				options.SetCompressionQuality (quality);
+				Crop (UCrop.Of (source, destination).WithOptions (options));
+				return new FileInfo (output).Length;
+			}
+			Assert.True (Size (5) < Size (95));
+		}
+
+		[Fact]
+		public void FreeStyleCropLetsThePersonReshapeTheFrame ()
+		{
+			var (source, destination, _) = Files ("in.jpg");
+			var options = new UCrop.Options ();
+			options.SetFreeStyleCropEnabled (true);
+			var app = new AppActivity ();
+			UCrop.Of (source, destination).WithAspectRatio (1, 1).WithOptions (options).Start (app);
+			// the 1:1 frame fills the screen's width, centred: its bottom-right corner goes halfway to the left
+			var screen = new Context ().Resources.DisplayMetrics;
+			float w = screen.WidthPixels, bottom = (screen.HeightPixels + w) / 2;
+			Instrumentation.SendPointerSync (MotionEvent.Obtain (0, 0, MotionEventActions.Down, w, bottom, MetaKeyStates.None));
+			Instrumentation.SendPointerSync (MotionEvent.Obtain (0, 10, MotionEventActions.Up, w / 2, bottom, MetaKeyStates.None));
+			Assert.True (Instrumentation.TapMenuItem (Instrumentation.CurrentActivity!, "Crop"));
+
+			var data = app.Got!.Value.data;
+			Assert.Equal (0.5f, UCrop.GetOutputCropAspectRatio (data), 3);
+			Assert.Equal (0.5f, (float) UCrop.GetOutputImageWidth (data) / UCrop.GetOutputImageHeight (data), 2);
+		}
+
+		[Fact]
+		public void FragmentCropsForItsActivity ()
+		{
+			var (source, destination, output) = Files ("in.jpg");
+			var activity = new AppFragmentActivity ();
+			var fragment = UCrop.Of (source, destination).WithAspectRatio (1, 1).GetFragment (new Bundle ());
+			activity.SupportFragmentManager.BeginTransaction ().Add (1, fragment).Commit ();
+			Assert.Equal (new [] { true, false }, activity.Loading);
+
+			fragment.CropAndSaveImage ();
+			Assert.Equal (new [] { true, false, true, false }, activity.Loading);
+			Assert.Equal ((int) Result.Ok, activity.Result!.MResultCode);
+			Assert.Equal (output, UCrop.GetOutput (activity.Result.MResultData).Path);
+			Assert.Equal (UCrop.GetOutputImageWidth (activity.Result.MResultData), UCrop.GetOutputImageHeight (activity.Result.MResultData));
+
+			var (badSource, badDestination, _) = Files ("bad.jpg", image: false);
+			var failing = new AppFragmentActivity ();
+			failing.SupportFragmentManager.BeginTransaction ().Add (1, UCrop.Of (badSource, badDestination).GetFragment (new Bundle ())).Commit ();
+			Assert.Equal (UCrop.ResultError, failing.Result!.MResultCode);
+		}
+	}
+}
