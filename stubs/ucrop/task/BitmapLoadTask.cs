@@ -70,7 +70,7 @@ namespace com.pellavex.ucrop.task {
 			using (var stream = mContext.OpenInputStream (mInputUri))
 				BitmapFactory.DecodeStream (stream!, null, options);
 			if (options.OutWidth <= 0 || options.OutHeight <= 0)
-				throw new Java.Lang.IllegalArgumentException ("Bounds for bitmap could not be retrieved from the Uri: [" + mInputUri + "]");
+				throw new Java.Lang.IllegalArgumentException ($"{mInputUri} holds no image that can be read");
 
 			options.InSampleSize = calculateInSampleSize (options.OutWidth, options.OutHeight);
 			options.InJustDecodeBounds = false;
@@ -78,7 +78,7 @@ namespace com.pellavex.ucrop.task {
 			using (var stream = mContext.OpenInputStream (mInputUri))
 				bitmap = BitmapFactory.DecodeStream (stream!, null, options);
 			if (bitmap == null)
-				throw new Java.Lang.IllegalArgumentException ("Bitmap could not be decoded from the Uri: [" + mInputUri + "]");
+				throw new Java.Lang.IllegalArgumentException ($"the image of {mInputUri} could not be decoded");
 
 			int orientation;
 			using (var stream = mContext.OpenInputStream (mInputUri))

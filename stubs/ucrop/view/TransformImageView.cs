@@ -149,7 +149,7 @@ namespace com.pellavex.ucrop.view {
 		}
 
 		protected void printMatrix (string logPrefix, Matrix matrix)
-			=> System.Diagnostics.Debug.WriteLine ($"{logPrefix}: x: {getMatrixValue (matrix, Matrix.MtransX)}, y: {getMatrixValue (matrix, Matrix.MtransY)}, scale: {getMatrixScale (matrix)}, angle: {getMatrixAngle (matrix)}");
+			=> System.Diagnostics.Debug.WriteLine ($"{logPrefix} {matrix}: scale {getMatrixScale (matrix)}, angle {getMatrixAngle (matrix)}");
 
 		public interface TransformImageListener {
 			void onLoadComplete ();
