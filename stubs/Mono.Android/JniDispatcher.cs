@@ -176,10 +176,11 @@ namespace Android.Runtime {
 			var o = JNIEnv.JavaObjectOf (handle);
 			if (o == null)
 				return null;
-			// an app's own class (an implementor, an Activity, a subclass of a binding type) answers through its connectors
-			if (type.IsInterface && !type.IsInstanceOfType (o) || type.IsInterface && JNIEnv.PeerOf (handle) is { } peer && !IsBindingType (peer.GetType ()) && JNIEnv.IsJavaSide (o))
-				if (JNIEnv.PeerOf (handle) is { } managed && ManagedInterface (managed.GetType (), JavaName (type)) != null)
-					return JavaProxy.Create (type, handle);
+			// an app's own class (an implementor, an Activity, a subclass of a binding type) answers a Java interface through its connectors
+			var peer = JNIEnv.PeerOf (handle);
+			bool appsOwn = peer != null && (peer == o ? !type.IsInstanceOfType (o) : JNIEnv.IsJavaSide (o) && !IsBindingType (peer.GetType ()));
+			if (type.IsInterface && appsOwn && ManagedInterface (peer!.GetType (), JavaName (type)) != null)
+				return JavaProxy.Create (type, handle);
 			if (type.IsArray && o is Array a && !type.IsInstanceOfType (o)) {
 				var elem = type.GetElementType ()!;
 				var copy = Array.CreateInstance (elem, a.Length);

@@ -64,7 +64,7 @@ namespace Pellavex.uCrop.Tests {
 		}
 
 		[Fact]
-		public void CropScreenReturnsTheErrorOfAnInputThatIsNoImage ()
+		public void CropScreenEndsInAnErrorForNoImageAndCanceledOnBack ()
 		{
 			var (source, destination, _) = Files ("in.jpg", image: false);
 			var app = new AppActivity ();
@@ -72,6 +72,12 @@ namespace Pellavex.uCrop.Tests {
 			var (requestCode, resultCode, data) = app.Got!.Value;
 			Assert.Equal ((7, UCrop.ResultError), (requestCode, (int) resultCode));
 			Assert.NotNull (UCrop.GetError (data));
+
+			var (image, output, path) = Files ("in.jpg");
+			UCrop.Of (image, output).Start (app);
+			Instrumentation.PressBack (Instrumentation.CurrentActivity!);
+			Assert.Equal ((UCrop.RequestCrop, Result.Canceled), (app.Got.Value.requestCode, app.Got.Value.resultCode));
+			Assert.False (File.Exists (path));
 		}
 
 		[Fact]
