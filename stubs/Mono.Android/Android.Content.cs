@@ -33,8 +33,6 @@ namespace Android.Content {
 		public Intent PutExtra (string name, Java.Lang.Throwable? value) { Extras.PutSerializable (name, value); return this; }
 		public int GetIntExtra (string name, int defaultValue) => Extras.GetInt (name, defaultValue);
 		public float GetFloatExtra (string name, float defaultValue) => Extras.GetFloat (name, defaultValue);
-		public bool GetBooleanExtra (string name, bool defaultValue) => Extras.GetBoolean (name, defaultValue);
-		public string? GetStringExtra (string name) => Extras.GetString (name);
 		public T? GetParcelableExtra<T> (string name) where T : class => Extras.GetParcelable<T> (name);
 		public object? GetSerializableExtra (string name) => Extras.GetSerializable (name);
 	}
@@ -50,9 +48,6 @@ namespace Android.Content.Res {
 	[Register ("android/content/res/TypedArray", DoNotGenerateAcw = true)]
 	public class TypedArray : Java.Lang.Object {
 		public float GetFloat (int index, float defValue) => defValue;
-		public int GetInt (int index, int defValue) => defValue;
-		public bool GetBoolean (int index, bool defValue) => defValue;
-		public int GetColor (int index, int defValue) => defValue;
 		public void Recycle () { }
 	}
 }
@@ -68,7 +63,6 @@ namespace Android.Net {
 		public static Uri FromFile (Java.IO.File file) => new Uri (new System.Uri (System.IO.Path.GetFullPath (file.Path)));
 		public string? Scheme => uri.IsAbsoluteUri ? uri.Scheme : null;
 		public string? Path => uri.IsAbsoluteUri ? (uri.IsFile ? uri.LocalPath : uri.AbsolutePath) : uri.OriginalString;
-		public string? LastPathSegment => System.IO.Path.GetFileName (Path);
 		public override string ToString () => uri.IsAbsoluteUri ? uri.AbsoluteUri : uri.OriginalString;
 		public override bool Equals (object? obj) => obj is Uri other && other.ToString () == ToString ();
 		public override int GetHashCode () => ToString ().GetHashCode ();
@@ -80,8 +74,6 @@ namespace Java.IO {
 	public class File : Java.Lang.Object {
 		public File (string path) { Path = path; }
 		public string Path { get; }
-		public string AbsolutePath => System.IO.Path.GetFullPath (Path);
-		public bool Exists () => System.IO.File.Exists (Path);
 	}
 }
 

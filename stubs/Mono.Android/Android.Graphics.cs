@@ -17,11 +17,8 @@ namespace Android.Graphics {
 		public float Height () => Bottom - Top;
 		public float CenterX () => (Left + Right) / 2f;
 		public float CenterY () => (Top + Bottom) / 2f;
-		public bool IsEmpty => Left >= Right || Top >= Bottom;
 		public void Set (float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
 		public void Set (RectF r) => Set (r.Left, r.Top, r.Right, r.Bottom);
-		public void SetEmpty () => Set (0, 0, 0, 0);
-		public void Offset (float dx, float dy) => Set (Left + dx, Top + dy, Right + dx, Bottom + dy);
 		public bool Contains (float x, float y) => Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom;
 		public bool Contains (RectF r) => Left < Right && Top < Bottom && Left <= r.Left && Top <= r.Top && Right >= r.Right && Bottom >= r.Bottom;
 		public void Sort ()
@@ -35,7 +32,7 @@ namespace Android.Graphics {
 	// A 3x3 matrix of which the first two rows are used: x' = a·x + b·y + c, y' = d·x + e·y + f.
 	[Register ("android/graphics/Matrix", DoNotGenerateAcw = true)]
 	public class Matrix : Java.Lang.Object {
-		public const int MscaleX = 0, MskewX = 1, MtransX = 2, MskewY = 3, MscaleY = 4, MtransY = 5, Mpersp0 = 6, Mpersp1 = 7, Mpersp2 = 8;
+		public const int MscaleX = 0, MskewX = 1, MtransX = 2, MskewY = 3, MscaleY = 4, MtransY = 5;
 		readonly float [] v = { 1, 0, 0, 0, 1, 0, 0, 0, 1 };
 
 		public Matrix () { }
@@ -45,7 +42,6 @@ namespace Android.Graphics {
 		public void Set (Matrix? src) { if (src == null) Reset (); else Array.Copy (src.v, v, 9); }
 		public void GetValues (float [] values) => Array.Copy (v, values, 9);
 		public void SetValues (float [] values) => Array.Copy (values, v, 9);
-		public bool IsIdentity => v [0] == 1 && v [1] == 0 && v [2] == 0 && v [3] == 0 && v [4] == 1 && v [5] == 0;
 
 		// this = m · this
 		void PostConcat (float a, float b, float c, float d, float e, float f)
@@ -69,19 +65,7 @@ namespace Android.Graphics {
 			PostConcat (cos, -sin, px - cos * px + sin * py, sin, cos, py - sin * px - cos * py);
 			return true;
 		}
-		public void SetTranslate (float dx, float dy) { Reset (); PostTranslate (dx, dy); }
-		public void SetScale (float sx, float sy) { Reset (); PostScale (sx, sy); }
 		public void SetRotate (float degrees) { Reset (); PostRotate (degrees); }
-
-		public bool Invert (Matrix inverse)
-		{
-			float det = v [0] * v [4] - v [1] * v [3];
-			if (det == 0)
-				return false;
-			float a = v [4] / det, b = -v [1] / det, d = -v [3] / det, e = v [0] / det;
-			inverse.SetValues (new float [] { a, b, -(a * v [2] + b * v [5]), d, e, -(d * v [2] + e * v [5]), 0, 0, 1 });
-			return true;
-		}
 
 		public void MapPoints (float [] pts) => MapPoints (pts, pts);
 		public void MapPoints (float [] dst, float [] src)
@@ -114,13 +98,9 @@ namespace Android.Graphics {
 		public SKBitmap Pixels { get; private set; }
 		public int Width => Pixels.Width;
 		public int Height => Pixels.Height;
-		public bool IsRecycled { get; private set; }
-		public int ByteCount => Pixels.ByteCount;
 
 		public int GetPixel (int x, int y) => (int) (uint) Pixels.GetPixel (x, y);
-		public void Recycle () => IsRecycled = true;
 
-		public static Bitmap CreateBitmap (int width, int height, Config config) => new Bitmap (new SKBitmap (width, height, SKColorType.Rgba8888, SKAlphaType.Premul));
 
 		// the part (x, y, width, height) of source, transformed by m when given
 		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height, Matrix? m = null, bool filter = true)
@@ -141,8 +121,6 @@ namespace Android.Graphics {
 			return new Bitmap (dst);
 		}
 
-		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter)
-			=> new Bitmap (src.Pixels.Resize (new SKImageInfo (dstWidth, dstHeight, SKColorType.Rgba8888, SKAlphaType.Premul), new SKSamplingOptions (SKFilterMode.Linear)));
 
 		public bool Compress (CompressFormat format, int quality, Stream stream)
 		{
@@ -154,15 +132,6 @@ namespace Android.Graphics {
 			return true;
 		}
 
-		[Register ("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]
-		public sealed class Config : Java.Lang.Object {
-			Config (string name) { this.name = name; }
-			readonly string name;
-			public static readonly Config Argb8888 = new Config ("ARGB_8888");
-			public static readonly Config Rgb565 = new Config ("RGB_565");
-			public string Name () => name;
-			public override string ToString () => name;
-		}
 
 		[Register ("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
 		public sealed class CompressFormat : Java.Lang.Object {
@@ -189,7 +158,6 @@ namespace Android.Graphics {
 			public bool InJustDecodeBounds;
 			public int InSampleSize = 1;
 			public int OutWidth = -1, OutHeight = -1;
-			public string? OutMimeType;
 		}
 
 		public static Bitmap? DecodeFile (string pathName, Options? opts = null)
@@ -207,7 +175,6 @@ namespace Android.Graphics {
 			if (codec == null)
 				return null;
 			if (opts != null) {
-				opts.OutMimeType = "image/" + codec.EncodedFormat.ToString ().ToLowerInvariant ();
 				int sample = Math.Max (1, opts.InSampleSize);
 				opts.OutWidth = (codec.Info.Width + sample - 1) / sample;
 				opts.OutHeight = (codec.Info.Height + sample - 1) / sample;

@@ -40,14 +40,11 @@ namespace Android.OS {
 		int position;
 
 		public static Parcel Obtain () => new Parcel ();
-		public int DataPosition () => position;
 		public void SetDataPosition (int pos) => position = pos;
 		public void WriteString (string? value) => values.Add (value);
 		public void WriteFloat (float value) => values.Add (value);
-		public void WriteInt (int value) => values.Add (value);
 		public string? ReadString () => (string?) values [position++];
 		public float ReadFloat () => (float) values [position++]!;
-		public int ReadInt () => (int) values [position++]!;
 		public void Recycle () { }
 	}
 
@@ -58,13 +55,8 @@ namespace Android.OS {
 		public Bundle () { }
 		public Bundle (Bundle other) { foreach (var kv in other.map) map [kv.Key] = kv.Value; }
 
-		public ICollection<string> KeySet () => map.Keys;
-		public bool ContainsKey (string key) => map.ContainsKey (key);
-		public object? Get (string key) => map.GetValueOrDefault (key);
 		public void PutAll (Bundle other) { foreach (var kv in other.map) map [kv.Key] = kv.Value; }
-		public void Remove (string key) => map.Remove (key);
 		public void PutInt (string key, int value) => map [key] = value;
-		public void PutLong (string key, long value) => map [key] = value;
 		public void PutFloat (string key, float value) => map [key] = value;
 		public void PutBoolean (string key, bool value) => map [key] = value;
 		public void PutString (string key, string? value) => map [key] = value;
@@ -73,7 +65,6 @@ namespace Android.OS {
 		public void PutIntArray (string key, int []? value) => map [key] = value;
 		public void PutSerializable (string key, object? value) => map [key] = value;
 		public int GetInt (string key, int defaultValue = 0) => map.GetValueOrDefault (key) is int v ? v : defaultValue;
-		public long GetLong (string key, long defaultValue = 0) => map.GetValueOrDefault (key) is long v ? v : defaultValue;
 		public float GetFloat (string key, float defaultValue = 0) => map.GetValueOrDefault (key) is float v ? v : defaultValue;
 		public bool GetBoolean (string key, bool defaultValue = false) => map.GetValueOrDefault (key) is bool v ? v : defaultValue;
 		public string? GetString (string key) => map.GetValueOrDefault (key) as string;

@@ -80,7 +80,6 @@ namespace Java.Lang {
 		public IntPtr Handle { get; }
 		public JniObjectReference PeerReference => new JniObjectReference (Handle);
 		public virtual JniPeerMembers JniPeerMembers => _members;
-		public string? LocalizedMessage => Message;
 		public void Dispose () { }
 	}
 
@@ -125,6 +124,5 @@ namespace Java.IO {
 		public int Read () => Stream.ReadByte ();
 		public int Read (byte [] buffer, int offset, int count) => Stream.Read (buffer, offset, count) is var n && n == 0 ? -1 : n;
 		public long Skip (long count) { long k = 0; while (k < count && Stream.ReadByte () >= 0) k++; return k; }
-		public void Close () => Stream.Dispose ();
 	}
 }
