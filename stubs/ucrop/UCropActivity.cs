@@ -5,7 +5,6 @@ using Android.Views;
 
 namespace com.pellavex.ucrop {
 	public class UCropActivity : AndroidX.AppCompat.App.AppCompatActivity {
-		public const int NONE = UCropScreen.NONE, SCALE = UCropScreen.SCALE, ROTATE = UCropScreen.ROTATE, ALL = UCropScreen.ALL;
 		const int MENU_CROP = 1;
 
 		UCropScreen? mScreen;

@@ -31,7 +31,6 @@ namespace com.pellavex.ucrop.model {
 
 		public class Creator {
 			public object createFromParcel (Parcel @in) => new AspectRatio (@in);
-			public AspectRatio [] newArray (int size) => new AspectRatio [size];
 		}
 	}
 }
