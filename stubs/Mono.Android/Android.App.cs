@@ -178,7 +178,7 @@ namespace AndroidX.Fragment.App {
 		{
 			// a binding peer's fragment is attached as its Java object
 			foreach (var f in added)
-				(JNIEnv.JavaObjectOf (f.Handle) as Fragment ?? f).Attach (activity);
+				(f.JavaSide<Fragment> () ?? f).Attach (activity);
 			return 0;
 		}
 	}

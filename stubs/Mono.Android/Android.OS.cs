@@ -86,7 +86,7 @@ namespace Android.OS {
 		public AsyncTask Execute (params Java.Lang.Object? []? @params)
 		{
 			// a binding peer's task runs on its Java object
-			if (JNIEnv.JavaObjectOf (Handle) is AsyncTask java && !ReferenceEquals (java, this)) {
+			if (JavaSide<AsyncTask> () is { } java) {
 				java.Execute (@params);
 				return this;
 			}

@@ -20,12 +20,9 @@ namespace Android.Views {
 		public int Width => Right - Left;
 		public int Height => Bottom - Top;
 
-		// the view that a binding peer stands for
-		T? Java<T> () where T : View => JNIEnv.JavaObjectOf (Handle) is T j && !ReferenceEquals (j, this) ? j : null;
-
 		public void Layout (int l, int t, int r, int b)
 		{
-			if (Java<View> () is { } java) {
+			if (JavaSide<View> () is { } java) {
 				java.Layout (l, t, r, b);
 				return;
 			}
@@ -39,7 +36,7 @@ namespace Android.Views {
 		// a layout pass, run at once: the view keeps its bounds
 		public void RequestLayout ()
 		{
-			if (Java<View> () is { } java)
+			if (JavaSide<View> () is { } java)
 				java.RequestLayout ();
 			else
 				OnLayout (false, Left, Top, Right, Bottom);
@@ -47,7 +44,7 @@ namespace Android.Views {
 
 		public virtual bool DispatchTouchEvent (MotionEvent? e)
 		{
-			if (Java<View> () is { } java)
+			if (JavaSide<View> () is { } java)
 				return java.DispatchTouchEvent (e);
 			return OnTouchEvent (e!);
 		}

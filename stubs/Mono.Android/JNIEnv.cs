@@ -78,9 +78,6 @@ namespace Android.Runtime {
 				return table.TryGetValue (handle, out var e) ? e.Target : throw new ArgumentException ($"No Java object has handle 0x{handle:x}.");
 		}
 
-		// The Java object behind a managed peer: the host's own objects are their own Java object.
-		public static object? JavaObjectOf (IJavaObject? peer) => peer == null ? null : JavaObjectOf (peer.Handle);
-
 		internal static IJavaObject? PeerOf (IntPtr handle)
 		{
 			lock (table)
