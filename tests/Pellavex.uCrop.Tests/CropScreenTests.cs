@@ -23,6 +23,16 @@ namespace Pellavex.uCrop.Tests {
 			public void OnCropFinish (UCropFragment.UCropResult? result) => Result = result;
 		}
 
+		class AppFragment : Android.App.Fragment {
+			public (int requestCode, Result resultCode)? Got;
+			public override void OnActivityResult (int requestCode, Result resultCode, Intent? data) => Got = (requestCode, resultCode);
+		}
+
+		class AppSupportFragment : AndroidX.Fragment.App.Fragment {
+			public (int requestCode, int resultCode)? Got;
+			public override void OnActivityResult (int requestCode, int resultCode, Intent? data) => Got = (requestCode, resultCode);
+		}
+
 		static (Uri source, Uri destination, string output) Files (string name, bool image = true)
 		{
 			var dir = Directory.CreateTempSubdirectory ().FullName;
@@ -78,6 +88,21 @@ namespace Pellavex.uCrop.Tests {
 			Instrumentation.PressBack (Instrumentation.CurrentActivity!);
 			Assert.Equal ((UCrop.RequestCrop, Result.Canceled), (app.Got.Value.requestCode, app.Got.Value.resultCode));
 			Assert.False (File.Exists (path));
+		}
+
+		[Fact]
+		public void CropScreenAnswersTheFragmentThatStartedIt ()
+		{
+			var (source, destination, _) = Files ("in.jpg");
+			var fragment = new AppFragment ();
+			UCrop.Of (source, destination).Start (new Context (), fragment, 5);
+			Assert.True (Instrumentation.TapMenuItem (Instrumentation.CurrentActivity!, "Crop"));
+			Assert.Equal ((5, Result.Ok), fragment.Got);
+
+			var support = new AppSupportFragment ();
+			UCrop.Of (source, destination).Start (new Context (), support);
+			Assert.True (Instrumentation.TapMenuItem (Instrumentation.CurrentActivity!, "Crop"));
+			Assert.Equal ((UCrop.RequestCrop, (int) Result.Ok), support.Got);
 		}
 
 		[Fact]

@@ -148,11 +148,11 @@ namespace com.pellavex.ucrop.view {
 		protected bool isImageWrapCropBounds (float [] imageCorners)
 		{
 			mTempMatrix.SetRotate (-getCurrentAngle ());
-			var unrotatedImageCorners = (float []) imageCorners.Clone ();
-			mTempMatrix.MapPoints (unrotatedImageCorners);
-			var unrotatedCropBoundsCorners = RectUtils.getCornersFromRect (mCropRect);
-			mTempMatrix.MapPoints (unrotatedCropBoundsCorners);
-			return RectUtils.trapToRect (unrotatedImageCorners).Contains (RectUtils.trapToRect (unrotatedCropBoundsCorners));
+			var image = (float []) imageCorners.Clone ();
+			mTempMatrix.MapPoints (image);
+			var crop = RectUtils.getCornersFromRect (mCropRect);
+			mTempMatrix.MapPoints (crop);
+			return RectUtils.trapToRect (image).Contains (RectUtils.trapToRect (crop));
 		}
 
 		public void setImageToWrapCropBounds () => setImageToWrapCropBounds (true);
