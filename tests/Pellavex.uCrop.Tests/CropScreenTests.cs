@@ -42,7 +42,7 @@ namespace Pellavex.uCrop.Tests {
 			else
 				File.WriteAllText (input, "no image");
 			var output = Path.Combine (dir, "out");
-			return (Uri.FromFile (new Java.IO.File (input)), Uri.FromFile (new Java.IO.File (output)), output);
+			return (Images.FileUri (input), Images.FileUri (output), output);
 		}
 
 		static Intent Crop (UCrop request, int requestCode = UCrop.RequestCrop, bool tap = true)

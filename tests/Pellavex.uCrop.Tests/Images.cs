@@ -7,6 +7,16 @@ namespace Pellavex.uCrop.Tests {
 	static class Images {
 		public const uint Red = 0xFFFF0000, Green = 0xFF00FF00, Blue = 0xFF0000FF, Yellow = 0xFFFFFF00;
 
+		public static Android.Net.Uri FileUri (string path) => Android.Net.Uri.FromFile (new Java.IO.File (path));
+
+		// the pixel is of that colour, give or take what JPEG changes
+		public static void AssertColour (uint expected, Android.Graphics.Bitmap bitmap, int x, int y)
+		{
+			uint pixel = (uint) bitmap.GetPixel (x, y);
+			for (int shift = 0; shift < 32; shift += 8)
+				Xunit.Assert.InRange ((int) (pixel >> shift & 0xFF) - (int) (expected >> shift & 0xFF), -48, 48);
+		}
+
 		// writes the JPEG with the EXIF tags given
 		public static string Jpeg (string path, int width, int height, params (string tag, string value) [] tags)
 		{

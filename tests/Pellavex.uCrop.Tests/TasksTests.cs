@@ -19,14 +19,6 @@ namespace Pellavex.uCrop.Tests {
 
 		string Jpeg (string name, int width, int height, params (string tag, string value) [] tags) => Images.Jpeg (Path.Combine (dir, name), width, height, tags);
 
-		static Uri FileUri (string path) => Uri.FromFile (new Java.IO.File (path));
-
-		static void AssertColour (uint expected, Bitmap bitmap, int x, int y)
-		{
-			uint pixel = (uint) bitmap.GetPixel (x, y);
-			for (int shift = 0; shift < 32; shift += 8)
-				Assert.InRange ((int) (pixel >> shift & 0xFF) - (int) (expected >> shift & 0xFF), -48, 48);
-		}
 
 		class LoadCallback : Java.Lang.Object, IBitmapLoadCallback {
 			public Bitmap? Bitmap;

@@ -20,17 +20,9 @@ namespace Pellavex.uCrop.Tests {
 		public void Dispose () => Directory.Delete (dir, true);
 
 		string Path (string name) => System.IO.Path.Combine (dir, name);
-		static Uri FileUri (string path) => Uri.FromFile (new Java.IO.File (path));
 
 		// a 400x200 JPEG in four coloured quarters
 		Uri Image () => FileUri (Images.Jpeg (Path ("in.jpg"), 400, 200));
-
-		static void AssertColour (uint expected, Bitmap bitmap, int x, int y)
-		{
-			uint pixel = (uint) bitmap.GetPixel (x, y);
-			for (int shift = 0; shift < 32; shift += 8)
-				Assert.InRange ((int) (pixel >> shift & 0xFF) - (int) (expected >> shift & 0xFF), -48, 48);
-		}
 
 		// a touch event of the pointers at (x, y) pairs
 		static MotionEvent Event (long time, MotionEventActions action, float [] xy)
