@@ -158,6 +158,33 @@ namespace Pellavex.uCrop.Tests {
 		}
 
 		[Fact]
+		public void AllowedGesturesDecideWhetherTwoFingersTurnTheImage ()
+		{
+			(int, int) OffsetsAfterATurn (int allowed)
+			{
+				var (source, destination, _) = Files ("in.jpg");
+				var options = new UCrop.Options ();
+				options.SetAllowedGestures (allowed, allowed, allowed);
+				var app = new AppActivity ();
+				UCrop.Of (source, destination).WithOptions (options).Start (app);
+				// two fingers about the screen's centre turn by 30 degrees
+				var screen = new Context ().Resources.DisplayMetrics;
+				float cx = screen.WidthPixels / 2f, cy = screen.HeightPixels / 2f, dx = 100 * (float) System.Math.Cos (System.Math.PI / 6), dy = 100 * (float) System.Math.Sin (System.Math.PI / 6);
+				Instrumentation.SendPointerSync (MotionEvent.Obtain (0, MotionEventActions.Down, new [] { cx - 100 }, new [] { cy }));
+				Instrumentation.SendPointerSync (MotionEvent.Obtain (10, MotionEventActions.Pointer2Down, new [] { cx - 100, cx + 100 }, new [] { cy, cy }));
+				Instrumentation.SendPointerSync (MotionEvent.Obtain (20, MotionEventActions.Move, new [] { cx - dx, cx + dx }, new [] { cy - dy, cy + dy }));
+				Instrumentation.SendPointerSync (MotionEvent.Obtain (30, MotionEventActions.Pointer2Up, new [] { cx - dx, cx + dx }, new [] { cy - dy, cy + dy }));
+				Instrumentation.SendPointerSync (MotionEvent.Obtain (40, MotionEventActions.Up, new [] { cx - dx }, new [] { cy - dy }));
+				Assert.True (Instrumentation.TapMenuItem (Instrumentation.CurrentActivity!, "Crop"));
+				var data = app.Got!.Value.data;
+				return (data.GetIntExtra (UCrop.ExtraOutputOffsetX, -1), data.GetIntExtra (UCrop.ExtraOutputOffsetY, -1));
+			}
+			const int scale = 1, rotate = 2;
+			Assert.Equal ((0, 0), OffsetsAfterATurn (scale));
+			Assert.NotEqual ((0, 0), OffsetsAfterATurn (rotate));
+		}
+
+		[Fact]
 		public void FragmentCropsForItsActivity ()
 		{
 			var (source, destination, output) = Files ("in.jpg");
