@@ -292,18 +292,11 @@ namespace Android.Runtime {
 		protected override object? Invoke (MethodInfo? method, object? []? args)
 		{
 			var peer = JNIEnv.PeerOf (PeerHandle)!;
-			var ps = method!.GetParameters ();
-			var sig = "(" + string.Concat (ps.Select (p => JniDispatcher.Descriptor (p.ParameterType))) + ")" + JniDispatcher.Descriptor (method.ReturnType);
-			var connector = JniDispatcher.Connector (peer.GetType (), method.Name, sig);
-			if (connector == null) {
-				if (method.DeclaringType == typeof (object))
-					return method.Invoke (this, args);
-				throw new MissingMethodException (peer.GetType ().FullName, method.Name + sig);
-			}
+			var sig = "(" + string.Concat (method!.GetParameters ().Select (p => JniDispatcher.Descriptor (p.ParameterType))) + ")" + JniDispatcher.Descriptor (method.ReturnType);
+			var connector = JniDispatcher.Connector (peer.GetType (), method.Name, sig) ?? throw new MissingMethodException (peer.GetType ().FullName, method.Name + sig);
 			var jni = (args ?? Array.Empty<object?> ()).Select (a => a == null || a.GetType ().IsPrimitive ? a : (object) JNIEnv.ToLocalJniHandle (a)).ToArray ();
-			var r = JniDispatcher.CallConnector (connector.Value, PeerHandle, jni);
+			var r = JniDispatcher.CallConnector (connector, PeerHandle, jni);
 			return r is IntPtr h && method.ReturnType != typeof (IntPtr) ? JniDispatcher.ToJava (h, method.ReturnType) : r;
 		}
-
 	}
 }
