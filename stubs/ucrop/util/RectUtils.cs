@@ -29,5 +29,16 @@ namespace com.pellavex.ucrop.util {
 			r.Sort ();
 			return r;
 		}
+
+		// rect becomes the largest rect of the ratio (width / height) that a width x height view holds, centred: the crop frame of the views
+		internal static void setToCentredRectOfRatio (RectF rect, int width, int height, float ratio)
+		{
+			float w = width, h = w / ratio;
+			if (h > height) {
+				h = height;
+				w = h * ratio;
+			}
+			rect.Set ((width - w) / 2, (height - h) / 2, (width + w) / 2, (height + h) / 2);
+		}
 	}
 }

@@ -86,15 +86,9 @@ namespace com.pellavex.ucrop.view {
 			mTransformImageListener?.onRotate (getCurrentAngle ());
 		}
 
-		// the largest rect of the target ratio that the view holds, centred
 		void setupCropBounds ()
 		{
-			float w = mThisWidth, h = w / mTargetAspectRatio;
-			if (h > mThisHeight) {
-				h = mThisHeight;
-				w = h * mTargetAspectRatio;
-			}
-			mCropRect.Set ((mThisWidth - w) / 2, (mThisHeight - h) / 2, (mThisWidth + w) / 2, (mThisHeight + h) / 2);
+			RectUtils.setToCentredRectOfRatio (mCropRect, mThisWidth, mThisHeight, mTargetAspectRatio);
 			calculateImageScaleBounds ();
 		}
 

@@ -4,6 +4,7 @@ using Android.Graphics;
 using Android.Util;
 using Android.Views;
 using com.pellavex.ucrop.callback;
+using com.pellavex.ucrop.util;
 
 namespace com.pellavex.ucrop.view {
 	public class OverlayView : View {
@@ -31,7 +32,7 @@ namespace com.pellavex.ucrop.view {
 				return false;
 			float x = e.GetX (), y = e.GetY ();
 			if (e.ActionMasked == MotionEventActions.Down) {
-				var corners = util.RectUtils.getCornersFromRect (mCropViewRect);
+				var corners = RectUtils.getCornersFromRect (mCropViewRect);
 				for (int i = 0; i < 4; i++)
 					if (System.Math.Abs (corners [2 * i] - x) <= TOUCH_THRESHOLD && System.Math.Abs (corners [2 * i + 1] - y) <= TOUCH_THRESHOLD)
 						mCurrentTouchCornerIndex = i;
@@ -74,15 +75,9 @@ namespace com.pellavex.ucrop.view {
 				setupCropBounds ();
 		}
 
-		// the largest rect of the target ratio that the view holds, centred
 		void setupCropBounds ()
 		{
-			float w = mThisWidth, h = w / mTargetAspectRatio;
-			if (h > mThisHeight) {
-				h = mThisHeight;
-				w = h * mTargetAspectRatio;
-			}
-			mCropViewRect.Set ((mThisWidth - w) / 2, (mThisHeight - h) / 2, (mThisWidth + w) / 2, (mThisHeight + h) / 2);
+			RectUtils.setToCentredRectOfRatio (mCropViewRect, mThisWidth, mThisHeight, mTargetAspectRatio);
 			mCallback?.onCropRectUpdated (mCropViewRect);
 			PostInvalidate ();
 		}
