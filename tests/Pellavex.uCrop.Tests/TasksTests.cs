@@ -112,7 +112,7 @@ namespace Pellavex.uCrop.Tests {
 		{
 			var text = Path.Combine (dir, "text.jpg");
 			File.WriteAllText (text, "no image");
-			foreach (var path in new [] { text, Path.Combine (dir, "missing.jpg") }) {
+			foreach (var path in new [] { text, Path.Combine (dir, "missing.jpg"), dir }) {
 				var load = new LoadCallback ();
 				new BitmapLoadTask (new Context (), FileUri (path), null, 100, 100, load).Execute ();
 				Assert.NotNull (load.Error);

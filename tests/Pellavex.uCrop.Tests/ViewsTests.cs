@@ -200,7 +200,9 @@ namespace Pellavex.uCrop.Tests {
 				var detector = new RotationGestureDetector (listener);
 				// the second pointer turns about the first by 30° and then 30° more, clockwise on screen
 				float [] At (double degrees) => new [] { 100f, 100f, 100 + 100 * (float) Math.Cos (degrees * Math.PI / 180), 100 + 100 * (float) Math.Sin (degrees * Math.PI / 180) };
-				var events = new [] { (MotionEventActions.Down, new [] { 100f, 100f }), (MotionEventActions.Pointer2Down, At (0)), (MotionEventActions.Move, At (30)), (MotionEventActions.Move, At (60)) };
+				var events = new [] { (MotionEventActions.Down, new [] { 100f, 100f }), (MotionEventActions.Pointer2Down, At (0)), (MotionEventActions.Move, At (30)), (MotionEventActions.Move, At (60)),
+					// a finger lifts and goes down again
+					(MotionEventActions.Pointer2Up, At (60)), (MotionEventActions.Pointer2Down, At (60)) };
 				foreach (var (action, xy) in events)
 					detector.OnTouchEvent (Event (0, action, xy));
 				Assert.Equal (30f, detector.Angle, 3);

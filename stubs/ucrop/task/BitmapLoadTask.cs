@@ -59,7 +59,7 @@ namespace com.pellavex.ucrop.task {
 				return load ();
 			} catch (Java.Lang.Exception e) {
 				return new BitmapWorkerResult (e);
-			} catch (IOException e) {
+			} catch (System.Exception e) when (e is IOException or System.UnauthorizedAccessException) {
 				return new BitmapWorkerResult (new Java.IO.IOException (e.Message, e));
 			}
 		}

@@ -23,7 +23,7 @@ namespace com.pellavex.ucrop.util {
 				mPointerId2 = INVALID_POINTER_ID;
 				break;
 			case MotionEventActions.PointerDown:
-				if (mPointerId2 == INVALID_POINTER_ID) {
+				if (mPointerId1 != INVALID_POINTER_ID && mPointerId2 == INVALID_POINTER_ID) {
 					mPointerId2 = e.GetPointerId (e.ActionIndex);
 					mLineAngle = lineAngle (e);
 				}
