@@ -101,6 +101,8 @@ namespace Android.Graphics {
 
 		public int GetPixel (int x, int y) => (int) (uint) Pixels.GetPixel (x, y);
 
+		// the handle table keeps every Java object: a bitmap's pixels go when it is disposed
+		protected override void Dispose (bool disposing) => Pixels.Dispose ();
 
 		// the part (x, y, width, height) of source, transformed by m when given
 		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height, Matrix? m = null, bool filter = true)

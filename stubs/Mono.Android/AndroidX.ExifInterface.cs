@@ -63,9 +63,10 @@ namespace AndroidX.ExifInterface.Media {
 			if (d.Length < 2 || d [0] != 0xFF || d [1] != 0xD8)
 				throw new Java.IO.IOException ("ExifInterface saves only JPEG files: " + filename);
 			FindExif (d, out int start, out int end);
+			var segment = Segment ();
 			using var file = File.Create (filename);
 			file.Write (d, 0, 2);
-			file.Write (Segment ());
+			file.Write (segment);
 			if (start < 0) {
 				file.Write (d, 2, d.Length - 2);
 			} else {

@@ -96,7 +96,7 @@ namespace com.pellavex.ucrop.task {
 		public static bool cropCImg (string inputPath, string outputPath, int left, int top, int width, int height, float angle, float resizeScale,
 			int format, int quality, int exifDegrees, int exifTranslation)
 		{
-			var source = BitmapFactory.DecodeFile (inputPath);
+			using var source = BitmapFactory.DecodeFile (inputPath);
 			if (source == null)
 				return false;
 			var matrix = new Matrix ();
@@ -105,8 +105,8 @@ namespace com.pellavex.ucrop.task {
 				matrix.PostScale (-1, 1);
 			matrix.PostRotate (angle);
 			matrix.PostScale (resizeScale, resizeScale);
-			var turned = Bitmap.CreateBitmap (source, 0, 0, source.Width, source.Height, matrix, true);
-			var cropped = Bitmap.CreateBitmap (turned, left, top, width, height);
+			using var turned = Bitmap.CreateBitmap (source, 0, 0, source.Width, source.Height, matrix, true);
+			using var cropped = Bitmap.CreateBitmap (turned, left, top, width, height);
 			using var output = File.Create (outputPath);
 			return cropped.Compress (Bitmap.CompressFormat.Values () [format], quality, output);
 		}

@@ -88,7 +88,8 @@ namespace com.pellavex.ucrop.task {
 				var matrix = new Matrix ();
 				matrix.PostRotate (exifInfo.getExifDegrees ());
 				matrix.PostScale (exifInfo.getExifTranslation (), 1);
-				bitmap = Bitmap.CreateBitmap (bitmap, 0, 0, bitmap.Width, bitmap.Height, matrix, true);
+				using (var sampled = bitmap)
+					bitmap = Bitmap.CreateBitmap (sampled, 0, 0, sampled.Width, sampled.Height, matrix, true);
 			}
 			return new BitmapWorkerResult (bitmap, exifInfo);
 		}
