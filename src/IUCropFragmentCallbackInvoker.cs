@@ -23,7 +23,7 @@ namespace Pellavex.UCropLib {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
-		public new static global::Pellavex.UCropLib.IUCropFragmentCallback GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Pellavex.UCropLib.IUCropFragmentCallback GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<global::Pellavex.UCropLib.IUCropFragmentCallback> (handle, transfer);
 		}
@@ -46,7 +46,7 @@ namespace Pellavex.UCropLib {
 
 		public IUCropFragmentCallbackInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -76,7 +76,7 @@ namespace Pellavex.UCropLib {
 				id_loadingProgress_Z = JNIEnv.GetMethodID (class_ref, "loadingProgress", "(Z)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (showLoader);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_loadingProgress_Z, __args);
+			JNIEnv.CallVoidMethod (Handle, id_loadingProgress_Z, __args);
 		}
 
 		static Delegate cb_onCropFinish_Lcom_pellavex_ucrop_UCropFragment_UCropResult_;
@@ -103,7 +103,7 @@ namespace Pellavex.UCropLib {
 				id_onCropFinish_Lcom_pellavex_ucrop_UCropFragment_UCropResult_ = JNIEnv.GetMethodID (class_ref, "onCropFinish", "(Lcom/pellavex/ucrop/UCropFragment$UCropResult;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (result == null ? IntPtr.Zero : ((global::Java.Lang.Object) result).Handle);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCropFinish_Lcom_pellavex_ucrop_UCropFragment_UCropResult_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onCropFinish_Lcom_pellavex_ucrop_UCropFragment_UCropResult_, __args);
 		}
 
 	}

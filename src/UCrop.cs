@@ -736,7 +736,7 @@ namespace Pellavex.UCropLib
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
 			public unsafe Options () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				const string __id = "()V";

@@ -12,6 +12,6 @@ namespace Pellavex.UCropLib.Callback {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pellavex.ucrop.callback']/interface[@name='BitmapCropCallback']/method[@name='onCropFailure' and count(parameter)=1 and parameter[1][@type='java.lang.Throwable']]"
 		[global::Android.Runtime.Register ("onCropFailure", "(Ljava/lang/Throwable;)V", "GetOnCropFailure_Ljava_lang_Throwable_Handler:Pellavex.UCropLib.Callback.IBitmapCropCallbackInvoker, Pellavex.uCrop.Native")]
-		void OnCropFailure(global::Java.Lang.Throwable? newName);
+		void OnCropFailure(global::Java.Lang.Throwable? t);
 	}
 }

@@ -96,19 +96,19 @@ internal class IBitmapCropCallbackInvoker : global::Java.Lang.Object, IBitmapCro
 		return cb_onCropFailure_Ljava_lang_Throwable_;
 	}
 
-	static void n_OnCropFailure_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_newName)
+	static void n_OnCropFailure_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_t)
 	{
 		var callback = global::Java.Lang.Object.GetObject<IBitmapCropCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-		var error = global::Java.Lang.Object.GetObject<Throwable> (native_newName, JniHandleOwnership.DoNotTransfer);
+		var error = global::Java.Lang.Object.GetObject<Throwable> (native_t, JniHandleOwnership.DoNotTransfer);
 		callback.OnCropFailure (error);
 	}
 
-	public unsafe void OnCropFailure (Throwable newName)
+	public unsafe void OnCropFailure (Throwable t)
 	{
 		if (id_onCropFailure_Ljava_lang_Throwable_ == IntPtr.Zero)
 			id_onCropFailure_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onCropFailure", "(Ljava/lang/Throwable;)V");
 		JValue* args = stackalloc JValue [1];
-		args [0] = new JValue (newName == null ? IntPtr.Zero : newName.Handle);
+		args [0] = new JValue (t == null ? IntPtr.Zero : t.Handle);
 		JNIEnv.CallVoidMethod (Handle, id_onCropFailure_Ljava_lang_Throwable_, args);
 	}
 }

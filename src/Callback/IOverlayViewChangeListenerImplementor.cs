@@ -15,7 +15,7 @@ namespace Pellavex.UCropLib.Callback {
 				JniHandleOwnership.TransferLocalRef)
 		{
 
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 			this.sender = sender;
 		}
 

@@ -29,11 +29,11 @@ namespace Java.Interop {
 
 		static Type Lookup (string[] mappings, string javaType)
 		{
-			string h = TypeManager.LookupTypeMapping (mappings, javaType);
-			if (h == null) {
+			string managedType = TypeManager.LookupTypeMapping (mappings, javaType);
+			if (managedType == null) {
 				return null;
 			}
-			return Type.GetType (h);
+			return Type.GetType (managedType);
 		}
 
 		static Type lookup_com_pellavex_ucrop_model_package (string klass)

@@ -142,7 +142,6 @@ namespace Pellavex.UCropLib.Tasks {
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pellavex/ucrop/task/BitmapCropTask", typeof (BitmapCropTask));
 
-		// This constructor permits sub-types to use their own JniPeerMembers instance.
 		protected BitmapCropTask (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

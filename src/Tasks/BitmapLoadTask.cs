@@ -154,7 +154,6 @@ namespace Pellavex.UCropLib.Tasks {
 				get { return _members.ManagedPeerType; }
 			}
 
-			// This constructor permits sub-types to use their own JniPeerMembers instance.
 			protected BitmapWorkerResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		}
 
@@ -178,7 +177,6 @@ namespace Pellavex.UCropLib.Tasks {
 			get { return _members.ManagedPeerType; }
 		}
 
-		// This constructor permits sub-types to use their own JniPeerMembers instance.
 		protected BitmapLoadTask (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -43,16 +43,16 @@ namespace Pellavex.UCropLib.Utils
 			if (Handle != IntPtr.Zero)
 				return;
 
-			IntPtr native_is_jnienv = global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (@is);
+			IntPtr native__is = global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (@is);
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_is_jnienv);
+				__args [0] = new JniArgumentValue (native__is);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/io/InputStream;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);	
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/io/InputStream;)V", this, __args);
 			} finally {
-				JNIEnv.DeleteLocalRef (native_is_jnienv);
+				JNIEnv.DeleteLocalRef (native__is);
 			}
 
 		}

@@ -166,9 +166,9 @@ namespace Pellavex.UCropLib.Utils
 			{
 				if (id_onRotation_Lcom_pellavex_ucrop_util_RotationGestureDetector_ == IntPtr.Zero)
 					id_onRotation_Lcom_pellavex_ucrop_util_RotationGestureDetector_ = JNIEnv.GetMethodID (class_ref, "onRotation", "(Lcom/pellavex/ucrop/util/RotationGestureDetector;)Z");
-				JValue* __dup_args = stackalloc JValue [1];
-				__dup_args [0] = new JValue (rotationDetector == null ? IntPtr.Zero : rotationDetector.Handle);
-				return JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_onRotation_Lcom_pellavex_ucrop_util_RotationGestureDetector_, __dup_args);
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (rotationDetector == null ? IntPtr.Zero : rotationDetector.Handle);
+				return JNIEnv.CallBooleanMethod (Handle, id_onRotation_Lcom_pellavex_ucrop_util_RotationGestureDetector_, __args);
 			}
 
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/pellavex/ucrop/util/RotationGestureDetector$OnRotationGestureListener", typeof (IOnRotationGestureListenerInvoker));
@@ -215,7 +215,7 @@ namespace Pellavex.UCropLib.Utils
 					global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/pellavex/ucrop/util/RotationGestureDetector_OnRotationGestureListenerImplementor", "()V"),
 					JniHandleOwnership.TransferLocalRef)
 			{
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				this.sender = sender;
 			}
 

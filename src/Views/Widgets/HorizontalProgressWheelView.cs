@@ -1,11 +1,6 @@
 using System;
-using Android.Content;
-using Android.Views;
-using Android.Util;
 using Java.Interop;
-using System.Runtime.CompilerServices;
 using Android.Runtime;
-using Java.Lang;
 namespace Pellavex.UCropLib.Views.Widgets
 {
     [global::Android.Runtime.Register ("com/pellavex/ucrop/view/widget/HorizontalProgressWheelView", DoNotGenerateAcw=true)]
@@ -64,7 +59,7 @@ namespace Pellavex.UCropLib.Views.Widgets
 		{
 			global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView __this = global::Java.Lang.Object.GetObject<global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListener? scrollingListener = global::Java.Lang.Object.GetObject<global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListener> (native_scrollingListener, JniHandleOwnership.DoNotTransfer);
-			__this.SetScrollingListener (scrollingListener!);
+			__this.SetScrollingListener (scrollingListener);
 		}
 #pragma warning restore 0169
 
@@ -165,7 +160,7 @@ namespace Pellavex.UCropLib.Views.Widgets
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListener, global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListenerImplementor>(
 						ref weak_implementor_SetScrollingListener, 
 						global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListenerImplementor.__IsEmpty,
-						(__v) => SetScrollingListener((IScrollingListener?) null),
+						(__v) => SetScrollingListener(null),
 						(__h) => __h.OnScrollHandler -= value);
 			}
 		}
@@ -182,7 +177,7 @@ namespace Pellavex.UCropLib.Views.Widgets
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListener, global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListenerImplementor>(
 						ref weak_implementor_SetScrollingListener, 
 						global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListenerImplementor.__IsEmpty,
-						(__v) => SetScrollingListener((IScrollingListener?) null),
+						(__v) => SetScrollingListener(null),
 						(__h) => __h.OnScrollEndHandler -= value);
 			}
 		}
@@ -199,7 +194,7 @@ namespace Pellavex.UCropLib.Views.Widgets
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListener, global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListenerImplementor>(
 						ref weak_implementor_SetScrollingListener, 
 						global::Pellavex.UCropLib.Views.Widgets.HorizontalProgressWheelView.IScrollingListenerImplementor.__IsEmpty,
-						(__v) => SetScrollingListener((IScrollingListener?) null),
+						(__v) => SetScrollingListener(null),
 						(__h) => __h.OnScrollStartHandler -= value);
 			}
 		}
@@ -354,12 +349,12 @@ namespace Pellavex.UCropLib.Views.Widgets
 			public float Delta {
 				get { return delta; }
 			}
-			float delta = default;
+			float delta;
 
 			public float TotalDistance {
 				get { return totalDistance; }
 			}
-			float totalDistance = default;
+			float totalDistance;
 		}
 
 		[global::Android.Runtime.Register ("mono/com/pellavex/ucrop/view/widget/HorizontalProgressWheelView_ScrollingListenerImplementor")]
@@ -371,7 +366,7 @@ namespace Pellavex.UCropLib.Views.Widgets
 					global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/pellavex/ucrop/view/widget/HorizontalProgressWheelView_ScrollingListenerImplementor", "()V"), 
 					JniHandleOwnership.TransferLocalRef)
 			{
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				this.sender = sender;
 			}
 
