@@ -160,7 +160,7 @@ static class Program {
 		public CropCallback (string who) { this.who = who; }
 		public void OnBitmapCropped (Uri? resultUri, int offsetX, int offsetY, int imageWidth, int imageHeight)
 			=> Console.WriteLine ($"{who}: {resultUri} {imageWidth}x{imageHeight} at ({offsetX}, {offsetY})");
-		public void OnCropFailure (Java.Lang.Throwable? newName) => Console.WriteLine ($"{who}: failed, {newName?.Message}");
+		public void OnCropFailure (Java.Lang.Throwable? t) => Console.WriteLine ($"{who}: failed, {t?.Message}");
 	}
 
 	static void Utilities (float [] v)

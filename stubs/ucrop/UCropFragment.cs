@@ -14,7 +14,7 @@ namespace com.pellavex.ucrop {
 		UCropFragmentCallback? callback;
 		UCropScreen? mScreen;
 
-		public static UCropFragment newInstance (Bundle uCrop) => new UCropFragment { Arguments = uCrop };
+		public static UCropFragment newInstance (Bundle options) => new UCropFragment { Arguments = options };
 
 		public override void OnAttach (Context context) => callback = context.JavaCast<UCropFragmentCallback> ();
 

@@ -19,7 +19,6 @@ namespace Pellavex.uCrop.Tests {
 
 		string Jpeg (string name, int width, int height, params (string tag, string value) [] tags) => Images.Jpeg (Path.Combine (dir, name), width, height, tags);
 
-
 		class LoadCallback : Java.Lang.Object, IBitmapLoadCallback {
 			public Bitmap? Bitmap;
 			public ExifInfo? Exif;
@@ -52,7 +51,7 @@ namespace Pellavex.uCrop.Tests {
 			Assert.Null (callback.Error);
 			// sampled by 4 to 100×50, then turned a quarter clockwise: the left column (red over blue) is the top row (blue, red)
 			Assert.Equal ((50, 100), (callback.Bitmap!.Width, callback.Bitmap.Height));
-			Assert.Equal ((6, 90, 1), (callback.Exif!.ExifOrientation, callback.Exif.ExifDegrees, callback.Exif.ExifTranslation));
+			Assert.Equal ((ExifInterface.OrientationRotate90, 90, 1), (callback.Exif!.ExifOrientation, callback.Exif.ExifDegrees, callback.Exif.ExifTranslation));
 			Assert.Equal ((input, output), callback.Paths);
 			AssertColour (Blue, callback.Bitmap, 12, 25);
 			AssertColour (Red, callback.Bitmap, 37, 25);
@@ -96,7 +95,7 @@ namespace Pellavex.uCrop.Tests {
 			var turned = Jpeg ("turned.jpg", 40, 20, (ExifInterface.TagOrientation, "8"), (ExifInterface.TagModel, "P-1"));
 			var plain = Jpeg ("plain.jpg", 40, 20);
 			using (var stream = File.OpenRead (turned))
-				Assert.Equal (8, new ImageHeaderParser (stream).Orientation);
+				Assert.Equal (ExifInterface.OrientationRotate270, new ImageHeaderParser (stream).Orientation);
 			using (var stream = File.OpenRead (plain))
 				Assert.Equal (ImageHeaderParser.UnknownOrientation, new ImageHeaderParser (stream).Orientation);
 

@@ -6,7 +6,7 @@ using Java.IO;
 namespace com.pellavex.ucrop.util {
 	public class ImageHeaderParser {
 		public const int UNKNOWN_ORIENTATION = -1;
-		const int ORIENTATION_TAG_TYPE = 0x0112;
+		const int ORIENTATION_TAG = 0x0112;
 
 		readonly InputStream mStream;
 
@@ -41,16 +41,16 @@ namespace com.pellavex.ucrop.util {
 		}
 
 		// the TIFF structure at tiff: byte order, IFD0 offset, then 12-byte entries (tag, type, count, value)
-		static int parseExifSegment (byte [] d, int tiff)
+		static int parseExifSegment (byte [] segment, int tiff)
 		{
-			bool le = d [tiff] == 'I';
-			int U16 (int at) => le ? d [at] | d [at + 1] << 8 : d [at] << 8 | d [at + 1];
-			int ifd = tiff + (le ? U16 (tiff + 4) | U16 (tiff + 6) << 16 : U16 (tiff + 4) << 16 | U16 (tiff + 6));
-			if (ifd < tiff || ifd + 2 > d.Length)
+			bool littleEndian = segment [tiff] == 'I';
+			int U16 (int at) => littleEndian ? segment [at] | segment [at + 1] << 8 : segment [at] << 8 | segment [at + 1];
+			int ifd = tiff + (littleEndian ? U16 (tiff + 4) | U16 (tiff + 6) << 16 : U16 (tiff + 4) << 16 | U16 (tiff + 6));
+			if (ifd < tiff || ifd + 2 > segment.Length)
 				return UNKNOWN_ORIENTATION;
-			for (int n = U16 (ifd), k = 0; k < n && ifd + 2 + 12 * k + 10 <= d.Length; k++) {
+			for (int n = U16 (ifd), k = 0; k < n && ifd + 2 + 12 * k + 10 <= segment.Length; k++) {
 				int entry = ifd + 2 + 12 * k;
-				if (U16 (entry) == ORIENTATION_TAG_TYPE)
+				if (U16 (entry) == ORIENTATION_TAG)
 					return U16 (entry + 8);
 			}
 			return UNKNOWN_ORIENTATION;
@@ -62,7 +62,7 @@ namespace com.pellavex.ucrop.util {
 			return high < 0 || low < 0 ? -1 : high << 8 | low;
 		}
 
-		// Writes originalExif's tags into the JPEG at imageOutputPath, with the new size. The orientation is left out:
+		// Writes originalExif's date/time, make and model into the JPEG at imageOutputPath, with the new size. The orientation is left out:
 		// the cropped pixels are already upright.
 		public static void copyExif (ExifInterface originalExif, int width, int height, string imageOutputPath)
 		{

@@ -15,8 +15,8 @@ namespace com.pellavex.ucrop.util {
 
 		protected override bool OnStateChange (int [] states)
 		{
-			bool isStatePressedInArray = System.Array.IndexOf (states, Android.Resource.Attribute.StateSelected) >= 0;
-			if (isStatePressedInArray)
+			bool isStateSelectedInArray = System.Array.IndexOf (states, Android.Resource.Attribute.StateSelected) >= 0;
+			if (isStateSelectedInArray)
 				SetColorFilter (mSelectionColor, PorterDuff.Mode.SrcAtop);
 			else
 				ClearColorFilter ();
