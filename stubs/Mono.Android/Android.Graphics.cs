@@ -84,7 +84,7 @@ namespace Android.Graphics {
 			MapPoints (p);
 			dst.Set (Math.Min (Math.Min (p [0], p [2]), Math.Min (p [4], p [6])), Math.Min (Math.Min (p [1], p [3]), Math.Min (p [5], p [7])),
 				Math.Max (Math.Max (p [0], p [2]), Math.Max (p [4], p [6])), Math.Max (Math.Max (p [1], p [3]), Math.Max (p [5], p [7])));
-			return v [1] == 0 && v [3] == 0;
+			return v [MskewX] == 0 && v [MskewY] == 0;
 		}
 
 		public override string ToString () => $"Matrix{{[{v [0]}, {v [1]}, {v [2]}][{v [3]}, {v [4]}, {v [5]}]}}";
@@ -123,7 +123,6 @@ namespace Android.Graphics {
 			return new Bitmap (dst);
 		}
 
-
 		public bool Compress (CompressFormat format, int quality, Stream stream)
 		{
 			using var image = SKImage.FromBitmap (Pixels);
@@ -133,7 +132,6 @@ namespace Android.Graphics {
 			data.SaveTo (stream);
 			return true;
 		}
-
 
 		[Register ("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
 		public sealed class CompressFormat : Java.Lang.Object {

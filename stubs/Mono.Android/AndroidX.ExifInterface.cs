@@ -30,9 +30,9 @@ namespace AndroidX.ExifInterface.Media {
 			int tiff = FindExif (d, out _, out _);
 			if (tiff < 0)
 				return;
-			bool le = d [tiff] == 'I';
-			int U16 (int at) => le ? d [at] | d [at + 1] << 8 : d [at] << 8 | d [at + 1];
-			int U32 (int at) => le ? U16 (at) | U16 (at + 2) << 16 : U16 (at) << 16 | U16 (at + 2);
+			bool littleEndian = d [tiff] == 'I';
+			int U16 (int at) => littleEndian ? d [at] | d [at + 1] << 8 : d [at] << 8 | d [at + 1];
+			int U32 (int at) => littleEndian ? U16 (at) | U16 (at + 2) << 16 : U16 (at) << 16 | U16 (at + 2);
 			int ifd = tiff + U32 (tiff + 4);
 			for (int n = U16 (ifd), k = 0; k < n; k++) {
 				int e = ifd + 2 + 12 * k, id = U16 (e), type = U16 (e + 2), count = U32 (e + 4);

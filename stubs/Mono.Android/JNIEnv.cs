@@ -111,8 +111,7 @@ namespace Android.Runtime {
 			if (target is T t && !IsJavaSide (target))
 				return t;
 			var type = PeerTypeFor (target!, typeof (T));
-			var made = (T) Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, JniHandleOwnership.DoNotTransfer }, null)!;
-			return made;
+			return (T) Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, JniHandleOwnership.DoNotTransfer }, null)!;
 		}
 
 		// The binding's peer type for a Java object: its class (or nearest superclass) as TypeManager maps it, else the invoker of an interface.

@@ -24,8 +24,7 @@ namespace Android.Runtime {
 				return "java/lang/String";
 			if (t == typeof (object))
 				return "java/lang/Object";
-			var name = t.IsNested ? JavaName (t.DeclaringType!) + "$" + t.Name : (t.Namespace ?? "").ToLowerInvariant ().Replace ('.', '/') + "/" + t.Name;
-			return name;
+			return t.IsNested ? JavaName (t.DeclaringType!) + "$" + t.Name : (t.Namespace ?? "").ToLowerInvariant ().Replace ('.', '/') + "/" + t.Name;
 		}
 
 		public static string Descriptor (Type t)
@@ -294,7 +293,7 @@ namespace Android.Runtime {
 			var peer = JNIEnv.PeerOf (PeerHandle)!;
 			var sig = "(" + string.Concat (method!.GetParameters ().Select (p => JniDispatcher.Descriptor (p.ParameterType))) + ")" + JniDispatcher.Descriptor (method.ReturnType);
 			var connector = JniDispatcher.Connector (peer.GetType (), method.Name, sig) ?? throw new MissingMethodException (peer.GetType ().FullName, method.Name + sig);
-			var jni = (args ?? Array.Empty<object?> ()).Select (a => a == null || a.GetType ().IsPrimitive ? a : (object) JNIEnv.ToLocalJniHandle (a)).ToArray ();
+			var jni = (args ?? Array.Empty<object?> ()).Select (a => a == null || a.GetType ().IsPrimitive ? a : JNIEnv.ToLocalJniHandle (a)).ToArray ();
 			var r = JniDispatcher.CallConnector (connector, PeerHandle, jni);
 			return r is IntPtr h && method.ReturnType != typeof (IntPtr) ? JniDispatcher.ToJava (h, method.ReturnType) : r;
 		}
